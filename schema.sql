@@ -58,8 +58,9 @@ CREATE TABLE 児童手当 (SyokuinID TEXT);
 CREATE TABLE 勤務状況 (SyokuinID TEXT);
 CREATE TABLE 繰越台帳 (SyokuinID TEXT);
 
--- 職員台帳年齢: 台帳の全列に教科名と、印刷メニューが計算して入れる年数の列を加えたもの。
+-- 職員台帳年齢: 台帳の全列に教科名と、印刷メニューが計算して入れる年数の列（整数）を加えたもの。
+-- 職員年数は行を持たず、年数の列に型を与えるだけの表。
+CREATE TABLE 職員年数 (Nenrei INTEGER, SaiyouNensuu INTEGER, GenkouNensuu INTEGER);
 CREATE VIEW 職員台帳年齢 AS
-SELECT 職員台帳.*, 教科.Kyouka AS Kyouka,
-       CAST(NULL AS INTEGER) AS Nenrei, CAST(NULL AS INTEGER) AS SaiyouNensuu, CAST(NULL AS INTEGER) AS GenkouNensuu
-FROM 職員台帳 LEFT JOIN 教科 ON 教科.ID = 職員台帳.KyoukaID;
+SELECT 職員台帳.*, 教科.Kyouka AS Kyouka, 職員年数.*
+FROM 職員台帳 LEFT JOIN 教科 ON 教科.ID = 職員台帳.KyoukaID LEFT JOIN 職員年数 ON 0;
