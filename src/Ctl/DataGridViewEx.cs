@@ -48,6 +48,29 @@ namespace PrjStaff2.Ctl
         }
 
         /// <summary>
+        /// Mono はフォーカスが離れるとき空のセルの空文字も列の型に変換して確定しようとし、
+        /// DataError を出す（.NET は空文字を DBNull として確定する）。その確定はせず、画面には渡さない。
+        /// </summary>
+        protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
+        {
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && "".Equals(Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue))
+            {
+                return;
+            }
+            base.OnDataError(displayErrorDialogIfNoHandler, e);
+        }
+
+        /// <summary>
+        /// 画面は登録の前に Validate で編集中の行を確定させるが、Mono の Validate は何もしない。
+        /// そのためグリッドを離れるときに行の編集を確定する。
+        /// </summary>
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            (DataSource as BindingSource)?.EndEdit();
+        }
+
+        /// <summary>
         /// 行番号を描く RowPostPaint には行のフォントと文字色が要る。Mono は InheritedRowStyle に
         /// それらを入れないので、グリッドの既定の値を入れて渡す。
         /// </summary>

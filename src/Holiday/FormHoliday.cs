@@ -62,8 +62,8 @@ namespace PrjStaff2.Holiday
                 list.Add(int.Parse(dataRow["Year"].ToString()));
             }
             // The range covers every year in the combo box, so all their holidays load at once.
-            // With years 2021 to 2025, the filter runs from '2021-1-1' to '2025-12-31'.
-            dataTable_Holidays = ClsDB.SelectDB_RowID_Where(DBName.祝日, @"Date >= '" + list.Min().ToString() + @"-1-1' AND Date <= '" + list.Max().ToString() + @"-12-31'", @"Date ASC;");
+            // With years 2021 to 2025, the filter runs from '2021-01-01' to '2025-12-31'.
+            dataTable_Holidays = ClsDB.SelectDB_RowID_Where(DBName.祝日, @"Date >= '" + list.Min().ToString() + @"-01-01' AND Date <= '" + list.Max().ToString() + @"-12-31'", @"Date ASC;");
             // Year, Month, Day and DayOfWeek are appended after the loaded columns, giving
             // positions 3 to 6. The grid setup and the CSV import address columns by these
             // positions, so the order matters.
@@ -84,8 +84,8 @@ namespace PrjStaff2.Holiday
 
             // Adding the relation also creates constraints: Year must be unique in the year table,
             // and every holiday row's Year must be one of the listed years or null. The date range
-            // in the load query keeps loaded rows inside it, and new or imported rows have to stay
-            // inside it too.
+            // in the load query keeps loaded rows inside it, and csv_read passes over the file's
+            // holidays of other years.
             dataRelation = new DataRelation("YearANDHolidays", dataTable.Columns["Year"], dataTable_Holidays.Columns["Year"]);
             dataSet.Relations.Add(dataRelation);
 
@@ -434,7 +434,7 @@ namespace PrjStaff2.Holiday
             {
                 if (DateTime.TryParse(dataRow["Date"].ToString(), out result))
                 {
-                    if (!string.IsNullOrWhiteSpace(dataRow["Name"].ToString()))
+                    if (!string.IsNullOrWhiteSpace(dataRow["Name"].ToString()) && dataTable.Select("Year = " + result.Year).Length > 0)
                     {
                         // If the table already has a row for that date, the row is overwritten
                         // instead of getting a second one.

@@ -582,6 +582,7 @@ namespace PrjStaff2.SyukkinKyuuka
             this.tbSYokuinSerch.Size = new System.Drawing.Size(419, 23);
             this.tbSYokuinSerch.TabIndex = 1;
             this.tbSYokuinSerch.TabStop = false;
+            this.tbSYokuinSerch.WaterMarkText = "職員番号・職員名を入力してください。";
             this.tbSYokuinSerch.ClearButton_Click += new System.EventHandler(this.Cmd_Clear_Click);
             this.tbSYokuinSerch.TextChanged += new System.EventHandler(this.tbSYokuinSerch_TextChanged);
             // 

@@ -362,6 +362,7 @@ namespace PrjStaff2.Tuukin
             this.tbSYokuinSerch.Name="tbSYokuinSerch";
             this.tbSYokuinSerch.Size=new System.Drawing.Size(432,23);
             this.tbSYokuinSerch.TabIndex=1;
+            this.tbSYokuinSerch.WaterMarkText="職員番号・職員名を入力してください。";
             this.tbSYokuinSerch.ClearButton_Click+=new System.EventHandler(this.Cmd_Clear_Click);
             this.tbSYokuinSerch.TextChanged+=new System.EventHandler(this.tbSYokuinSerch_TextChanged);
             // 
