@@ -145,6 +145,7 @@ namespace PrjStaff2.DB
                     }
                 }
             }
+            dataTable.AcceptChanges();
             return dataTable;
         }
 
