@@ -17,15 +17,16 @@ namespace PrjStaff2.Print
         /// <param name="reportNo">帳票番号（1～10）</param>
         public void PrintPreview(DataTable dt, ClsSyukkinKyuukaGlobalData g, int reportNo)
         {
-            string nen = g.KijyunYMD.ToWarekinenString(false);
+            // ラベルの基準日は空（DateTime の既定値）なので、年は年を印字する帳票だけで求める
+            Func<string> nen = () => g.KijyunYMD.ToWarekinenString(false);
             ClsPrintRenderer doc;
             switch (reportNo)
             {
                 case 1:
-                    doc = ClsPrintRenderer.PerRow(dt, "出勤簿", null, row => new[] { nen, g.G_Name });
+                    doc = ClsPrintRenderer.PerRow(dt, "出勤簿", null, row => new[] { nen(), g.G_Name });
                     break;
                 case 2:
-                    doc = ClsPrintRenderer.PerRow(dt, "休暇処理簿", null, row => new[] { nen, g.G_Name });
+                    doc = ClsPrintRenderer.PerRow(dt, "休暇処理簿", null, row => new[] { nen(), g.G_Name });
                     break;
                 case 3:
                     doc = ClsPrintRenderer.PerRow(dt, "出勤簿", g.G_Name, row => Month_Lines(row, g), 60, 60);
@@ -34,10 +35,10 @@ namespace PrjStaff2.Print
                     doc = ClsPrintRenderer.PerRow(dt, "出勤簿（22条職員等）", g.G_Name, row => Month_Lines(row, g), 60, 60);
                     break;
                 case 5:
-                    doc = ClsPrintRenderer.PerRow(dt, "休暇処理簿（表）", g.G_Name, row => new[] { Staff(row, g), nen });
+                    doc = ClsPrintRenderer.PerRow(dt, "休暇処理簿（表）", g.G_Name, row => new[] { Staff(row, g), nen() });
                     break;
                 case 6:
-                    doc = ClsPrintRenderer.PerRow(dt, "休暇処理簿（裏）", g.G_Name, row => new[] { Staff(row, g), nen });
+                    doc = ClsPrintRenderer.PerRow(dt, "休暇処理簿（裏）", g.G_Name, row => new[] { Staff(row, g), nen() });
                     break;
                 case 7:
                     doc = ClsPrintRenderer.Labels(dt, "Name", ClsPrintRenderer.A4, true, 5, 8);

@@ -68,22 +68,46 @@ namespace PrjStaff2.Tests
             }
         }
 
-        public static void Run(Action body)
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Bodies = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static Exception error;
+
+        /// <summary>
+        /// One UI thread for all tests: Mono's WinForms synchronization context posts through a
+        /// control of the first thread that used it.
+        /// </summary>
+        private static readonly Thread UiThread = Start();
+
+        private static Thread Start()
         {
-            Exception error = null;
             var thread = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 Application.ThreadException += (s, e) => error = error ?? e.Exception;
-                Messages.Clear();
-                Previews.Clear();
-                OnOpen.Clear();
-                Handled.Clear();
-                Answer = DialogResult.Yes;
-                FileToOpen = null;
                 var timer = new System.Windows.Forms.Timer() { Interval = 50 };
                 timer.Tick += (s, e) => Tick();
                 timer.Start();
+                foreach (Action body in Bodies.GetConsumingEnumerable())
+                {
+                    body();
+                }
+            }) { IsBackground = true };
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            return thread;
+        }
+
+        public static void Run(Action body)
+        {
+            error = null;
+            Messages.Clear();
+            Previews.Clear();
+            OnOpen.Clear();
+            Handled.Clear();
+            Answer = DialogResult.Yes;
+            FileToOpen = null;
+            var done = new ManualResetEventSlim();
+            Bodies.Add(() =>
+            {
                 try
                 {
                     body();
@@ -92,15 +116,14 @@ namespace PrjStaff2.Tests
                 {
                     error = error ?? ex;
                 }
-                timer.Stop();
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
                     form.Dispose();
                 }
+                Application.DoEvents();
+                done.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null)
             {
                 throw new Exception("UI thread failed: " + error.Message, error);
