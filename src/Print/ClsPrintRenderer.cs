@@ -104,7 +104,40 @@ namespace PrjStaff2.Print
             {
                 dlg.Document = this;
                 dlg.WindowState = FormWindowState.Maximized;
+                // Mono のプレビューの印刷ボタンは印刷しないので、ここで既定のプリンターに印刷する
+                foreach (ToolBar toolBar in dlg.Controls.OfType<ToolBar>())
+                {
+                    toolBar.ButtonClick += (sender, e) =>
+                    {
+                        if (e.Button == toolBar.Buttons[0])
+                        {
+                            Print_Pages();
+                        }
+                    };
+                }
                 dlg.ShowDialog();
+            }
+        }
+
+        /// <summary>
+        /// プレビューのページを画像にして印刷します（Mono の印刷は文字の位置がプレビューとずれるため）。
+        /// </summary>
+        private void Print_Pages()
+        {
+            var preview = new PreviewPrintController();
+            PrintController = preview;
+            Print();
+            PreviewPageInfo[] pages = preview.GetPreviewPageInfo();
+            using (var document = new PrintDocument() { DocumentName = DocumentName })
+            {
+                document.DefaultPageSettings.PaperSize = DefaultPageSettings.PaperSize;
+                int page = 0;
+                document.PrintPage += (sender, e) =>
+                {
+                    e.Graphics.DrawImage(pages[page].Image, e.PageBounds);
+                    e.HasMorePages = ++page < pages.Length;
+                };
+                document.Print();
             }
         }
 
