@@ -160,7 +160,7 @@ namespace PrjStaff2
             // Cmd_Close
             // 
             this.Cmd_Close.Font = new System.Drawing.Font("MS UI Gothic", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
-            this.Cmd_Close.Location = new System.Drawing.Point(224, 520);
+            this.Cmd_Close.Location = new System.Drawing.Point(224, 476);
             this.Cmd_Close.Name = "Cmd_Close";
             this.Cmd_Close.Size = new System.Drawing.Size(100, 36);
             this.Cmd_Close.TabIndex = 6;
@@ -187,7 +187,7 @@ namespace PrjStaff2
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(348, 570);
+            this.ClientSize = new System.Drawing.Size(348, 526);
             this.Controls.Add(this.Cmd_Holiday);
             this.Controls.Add(this.Cmd_SyokuinMenu);
             this.Controls.Add(this.Cmd_SyukkinKyuuka);
