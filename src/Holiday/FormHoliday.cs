@@ -13,7 +13,7 @@ namespace PrjStaff2.Holiday
     public partial class FormHoliday : Form
     {
         BindingSource bindingSource = new BindingSource();
-        BindingSource Child_bindingSource = new BindingSource();
+        BindingSource Child_bindingSource = new BindingSourceEx();
         DataRelation dataRelation;
         DataTable dataTable = new DataTable("Years");
         DataTable dataTable_Holidays = new DataTable("Holidays");

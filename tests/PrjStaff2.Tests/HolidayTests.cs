@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using PrjStaff2.Ctl;
 using PrjStaff2.DB;
 using PrjStaff2.Holiday;
 using Xunit;
@@ -64,6 +65,94 @@ namespace PrjStaff2.Tests
             });
             Assert.Equal(new[] { "削除しますか。", "登録しました。" }, Ui.Messages);
             Assert.Equal(new[] { "01-01 元日", "01-12 成人の日（変更）", "02-11 建国記念の日", "06-30 テスト休日" }, Saved(2026));
+        }
+
+        private static string[] Cells(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[column].FormattedValue.ToString()).ToArray();
+        }
+
+        private static string[] Marks(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[column].ErrorText).ToArray();
+        }
+
+        // The grid's columns: 2 祝日名, 4 月, 5 日, 6 曜日.
+        [Fact]
+        public void A_holiday_typed_into_the_empty_row_shows_its_weekday_and_F5_saves_it()
+        {
+            Ui.FreshDb();
+            Ui.Run(() =>
+            {
+                var form = Open(2026);
+                var grid = Ui.Get<DataGridViewEx>(form, "dataGridViewEx1");
+                Ui.ClickCell(grid, 4, grid.NewRowIndex);
+                Ui.Press(grid, "7", Keys.Tab, "21", Keys.Tab, Keys.Tab, "山の日", Keys.Return);
+                Assert.Equal("火", grid[6, 4].FormattedValue);
+                Ui.Press(grid, Keys.F5);
+                Assert.Equal(new[] { "元日", "成人の日", "テスト休日", "海の日", "山の日" }, Cells(grid, 2));
+            });
+            Assert.Equal(new[] { "登録しました。" }, Ui.Messages);
+            Assert.Equal(new[] { "01-01 元日", "01-12 成人の日", "06-30 テスト休日", "07-20 海の日", "07-21 山の日" }, Saved(2026));
+        }
+
+        [Fact]
+        public void A_blank_name_an_impossible_date_and_a_duplicate_are_marked_and_block_saving()
+        {
+            Ui.FreshDb();
+            Ui.Run(() =>
+            {
+                var form = Open(2026);
+                var grid = Ui.Get<DataGridViewEx>(form, "dataGridViewEx1");
+                Ui.ClickCell(grid, 2, 1);
+                Ui.Press(grid, "\b", Keys.Return);
+                Ui.ClickCell(grid, 4, grid.NewRowIndex);
+                Ui.Press(grid, "2", Keys.Tab, "30", Keys.Tab, Keys.Tab, "x");
+                Ui.ClickCell(grid, 4, grid.NewRowIndex);
+                Ui.Press(grid, "1", Keys.Tab, "1", Keys.Tab, Keys.Tab, "y", Keys.F5);
+                Assert.Equal(new[] { "日付が重複しています。", "", "", "", "日付を入力してください。", "日付が重複しています。" }, Marks(grid, 4));
+                Assert.Equal("祝日名を入力してください。", grid[2, 1].ErrorText);
+
+                // Deleting one of the duplicates clears the other's mark.
+                grid.CurrentCell = grid[4, 0];
+                Ui.Click(form, "Cmd_Delete");
+                Assert.Equal(new[] { "", "テスト休日", "海の日", "x", "y" }, Cells(grid, 2));
+                Assert.Equal(new[] { 0, 0 }, new[] { grid.CurrentCellAddress.Y, grid.CurrentCell.RowIndex });
+                Assert.Equal(new[] { "", "", "", "日付を入力してください。", "" }, Marks(grid, 4));
+            });
+            Assert.Equal(new[] { "エラーデータを修正してください。", "削除しますか。" }, Ui.Messages);
+            Assert.Equal(new[] { "01-01 元日", "01-12 成人の日", "06-30 テスト休日", "07-20 海の日" }, Saved(2026));
+        }
+
+        [Fact]
+        public void Moving_through_the_rows_changes_nothing_and_F10_closes_without_asking()
+        {
+            Ui.FreshDb();
+            Ui.Run(() =>
+            {
+                var form = Open(2026);
+                var grid = Ui.Get<DataGridViewEx>(form, "dataGridViewEx1");
+                Ui.ClickCell(grid, 2, 3);
+                Ui.Press(grid, Keys.Down, Keys.Up);
+                Ui.ClickCell(grid, 5, grid.NewRowIndex);
+                Ui.ClickCell(grid, 2, 0);
+                Assert.Equal(5, grid.Rows.Count);
+                Ui.Press(grid, Keys.F10);
+                Assert.True(form.IsDisposed);
+            });
+            Assert.Empty(Ui.Messages);
+        }
+
+        [Fact]
+        public void Copying_into_an_empty_year_shows_every_copied_row()
+        {
+            Ui.FreshDb();
+            Ui.Run(() =>
+            {
+                var form = Open(2027);
+                Ui.Click(form, "Cmd_Copy");
+                Assert.Equal(new[] { "元日", "成人の日", "テスト休日", "海の日" }, Cells(Ui.Get<DataGridViewEx>(form, "dataGridViewEx1"), 2));
+            });
         }
 
         [Fact]

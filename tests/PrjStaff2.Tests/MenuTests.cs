@@ -32,8 +32,8 @@ namespace PrjStaff2.Tests
                 }
             });
             Assert.Equal(new[] { "祝日編集", "職員帳票印刷", "出勤簿・休暇処理簿印刷", "通勤事実確認簿印刷メニュー", "児童手当登録編集" }, opened);
-            // Only the holiday editor's question about its blank new row, no error.
-            Assert.All(Ui.Messages, m => Assert.StartsWith("データの変更がありますが", m));
+            // No screen asks or reports anything; the holiday editor adds no blank row on its own.
+            Assert.Empty(Ui.Messages);
         }
     }
 }

@@ -185,6 +185,46 @@ namespace PrjStaff2.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Hands a window message to a control as Mono's message loop does: dialog and command keys first,
+        /// then the control's window procedure.
+        /// </summary>
+        public static void Send(Control control, int msg, int wParam, int lParam = 0)
+        {
+            var m = Message.Create(control.Handle, msg, (IntPtr)wParam, (IntPtr)lParam);
+            if (control.PreProcessControlMessage(ref m) != PreProcessControlState.MessageProcessed)
+            {
+                typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { m });
+            }
+            Application.DoEvents();
+        }
+
+        /// <summary>A mouse click on a grid cell.</summary>
+        public static void ClickCell(DataGridView grid, int column, int row)
+        {
+            var cell = grid.GetCellDisplayRectangle(column, row, false);
+            int at = (cell.Y + cell.Height / 2) << 16 | (cell.X + cell.Width / 2);
+            Send(grid, 0x201, 1, at);
+            Send(grid, 0x202, 0, at);
+        }
+
+        /// <summary>Keys pressed in the grid or in the cell it edits; text is typed character by character.</summary>
+        public static void Press(DataGridView grid, params object[] keys)
+        {
+            foreach (object key in keys)
+            {
+                if (key is string text)
+                {
+                    foreach (char c in text)
+                    {
+                        Send(grid.EditingControl ?? grid, 0x102, c);
+                    }
+                    continue;
+                }
+                Send(grid.EditingControl ?? grid, 0x100, (int)(Keys)key);
+            }
+        }
+
         private static void Tick()
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
