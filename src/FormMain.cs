@@ -73,6 +73,11 @@ namespace PrjStaff2
 
         private void Cmd_IDConvert_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrWhiteSpace(Txt_SyokuinID.Text) || string.IsNullOrWhiteSpace(Txt_NewSyokuinID.Text))
+            {
+                MessageBox.Show("旧職員番号と新職員番号を入力してください。", "確認", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
             try
             {
                 ClsSyokuinIDConvertDB.DB_Proc(Txt_SyokuinID.Text, Txt_NewSyokuinID.Text);

@@ -83,10 +83,13 @@ namespace PrjStaff2.Tests
             {
                 var menu = Ui.Show(new FormMain());
                 Ui.Get<TextBox>(menu, "Txt_SyokuinID").Text = "1001";
+                Ui.Get<TextBox>(menu, "Txt_NewSyokuinID").Text = " ";
+                Ui.Click(menu, "Cmd_IDConvert");
+                Assert.Equal(new[] { "0012", "1001", "1002", "2000" }, Ids(DBName.職員台帳));
                 Ui.Get<TextBox>(menu, "Txt_NewSyokuinID").Text = "2001";
                 Ui.Click(menu, "Cmd_IDConvert");
             });
-            Assert.Equal(new[] { "職員番号を変換しました。" }, Ui.Messages);
+            Assert.Equal(new[] { "旧職員番号と新職員番号を入力してください。", "職員番号を変換しました。" }, Ui.Messages);
             Assert.Equal(new[] { "0012", "1002", "2000", "2001" }, Ids(DBName.職員台帳));
             Assert.Equal(new[] { "0012", "2001" }, Ids(DBName.通勤台帳));
             foreach (DBName table in new[] { DBName.扶養台帳, DBName.児童手当, DBName.勤務状況, DBName.繰越台帳 })
