@@ -231,8 +231,7 @@ namespace PrjStaff2.Ctr
                 Text = "",
                 Visible = false,
                 Font = new Font(Font.FontFamily, 8f),
-                Cursor = Cursors.Arrow,
-                Dock = DockStyle.Right
+                Cursor = Cursors.Arrow
             };
 
             Controls.Add(ClearButton);
@@ -315,10 +314,11 @@ namespace PrjStaff2.Ctr
         protected override void Dispose(bool disposing)
         {
             // ClearButton lives in Controls, so base.Dispose disposes it along with the other
-            // child controls.
+            // child controls. Its font was made for it and is disposed here.
             if (disposing && components != null)
             {
                 components.Dispose();
+                ClearButton.Font.Dispose();
             }
             base.Dispose(disposing);
         }

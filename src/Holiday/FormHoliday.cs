@@ -415,10 +415,10 @@ namespace PrjStaff2.Holiday
         {
             // csv_read sets Year, Month, Day and DayOfWeek itself from the file's date. The
             // handler that rebuilds Date from them is therefore detached during the import and
-            // restored afterwards.
+            // restored afterwards, also when the import throws.
             dataTable_Holidays.ColumnChanged -= DataTable_Holidays_ColumnChanged;
-            csv_read();
-            dataTable_Holidays.ColumnChanged += DataTable_Holidays_ColumnChanged;
+            try { csv_read(); }
+            finally { dataTable_Holidays.ColumnChanged += DataTable_Holidays_ColumnChanged; }
         }
 
         private void csv_read()

@@ -105,9 +105,8 @@ namespace PrjStaff2.Jidouteate
 
         private void textBoxEx1_TextChanged(object sender, EventArgs e)
         {
-            // Only text that parses as an int changes the row count; empty or non-numeric text
-            // leaves it unchanged.
-            if (int.TryParse(this.textBoxEx1.Text, out int a)) this.職員リスト1.表示行数 = a;
+            // The staff list shows the staff whose number or name matches the text.
+            this.職員リスト1.検索(this.textBoxEx1.Text);
         }
     }
 }

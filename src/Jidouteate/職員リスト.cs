@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Data;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PrjStaff2.Ctl;
 using PrjStaff2.DB;
@@ -46,6 +47,16 @@ namespace PrjStaff2.Jidouteate
                 _表示行数 = value;
                 Height = (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0) + value * grid.RowTemplate.Height + 2;
             }
+        }
+
+        /// <summary>
+        /// 職員番号（前方一致）または職員名（部分一致）で絞り込む（空白なら全員）
+        /// </summary>
+        public void 検索(string text)
+        {
+            // [, ], * and % are wrapped in brackets and ' is doubled, so LIKE reads them literally.
+            string value = Regex.Replace(text.Trim(), @"[\[\]*%]", "[$0]").Replace("'", "''");
+            ((DataTable)grid.DataSource).DefaultView.RowFilter = "SyokuinID Like '" + value + "%' Or SyokuinName Like '%" + value + "%'";
         }
 
         protected override void OnLoad(System.EventArgs e)

@@ -563,7 +563,7 @@ namespace PrjStaff2.Print
             if (Chk_Kanri.Checked == true)
             {
                 // 管理職順に出力する場合の並び順
-                sort = "KyoukaID ASC, SyokuID ASC, SortID ASC, SyokuinID ASC";
+                sort = "KanriID ASC, SyokuID ASC, SortID ASC, SyokuinID ASC";
 
                 // 管理職IDセット
                 Set_KanriID(dt);
@@ -850,7 +850,7 @@ namespace PrjStaff2.Print
             if (this.Chk_Kanri.Checked == true)
             {
                 // 管理職順に出力する場合の並び順
-                sort = "KyoukaID ASC, SyokuID ASC, SortID ASC, SyokuinID ASC";
+                sort = "KanriID ASC, SyokuID ASC, SortID ASC, SyokuinID ASC";
                 Set_KanriID(dt);
             }
             else
@@ -934,7 +934,7 @@ namespace PrjStaff2.Print
             if (Chk_Kanri.Checked == true)
             {
                 // 管理職順に出力する場合の並び順
-                sort = "KyoukaID ASC, SyokuID ASC, SortID ASC, SyokuinID ASC";
+                sort = "KanriID ASC, SyokuID ASC, SortID ASC, SyokuinID ASC";
                 Set_KanriID(dt);
             }
             else
@@ -1088,12 +1088,14 @@ namespace PrjStaff2.Print
         private void Nenrei_Calc(DataTable dataTable)
         {
             // Age, years of service and years at this school all use the base day chosen on the
-            // form and the same age rule. A date that does not parse becomes null.
+            // form and the same age rule. A date that does not parse becomes null. This runs off
+            // the UI thread, so the form's controls are read through Invoke.
+            DateTime basicDay = (DateTime)Invoke(new Func<DateTime>(Get_basicDay));
             foreach (DataRow row in dataTable.Rows)
             {
                 if (DateTime.TryParse(row["Birthday"].ToString(), out DateTime birthday))
                 {
-                    row["Nenrei"] = ClsCommon.GetAge(birthday, Get_basicDay());
+                    row["Nenrei"] = ClsCommon.GetAge(birthday, basicDay);
                 }
                 else
                 {
@@ -1103,7 +1105,7 @@ namespace PrjStaff2.Print
                 // 採用年日が未入力の場合はNULLにする
                 if (DateTime.TryParse(row["Saiyouday"].ToString(), out DateTime Saiyou))
                 {
-                    row["SaiyouNensuu"] = ClsCommon.GetAge(Saiyou, Get_basicDay());
+                    row["SaiyouNensuu"] = ClsCommon.GetAge(Saiyou, basicDay);
                 }
                 else
                 {
@@ -1113,7 +1115,7 @@ namespace PrjStaff2.Print
                 // 現校勤務の起算日が未入力の場合はNULLにする
                 if (DateTime.TryParse(row["Genkouday"].ToString(), out DateTime Genkou))
                 {
-                    row["GenkouNensuu"] = ClsCommon.GetAge(Genkou, Get_basicDay());
+                    row["GenkouNensuu"] = ClsCommon.GetAge(Genkou, basicDay);
                 }
                 else
                 {
@@ -1356,6 +1358,11 @@ namespace PrjStaff2.Print
             // ledger before any filter is applied to it.
             foreach (DataRow dr in dataTable.Rows)
             {
+                // A row with no job stays false.
+                if (dr["SyokuID"] == DBNull.Value)
+                {
+                    continue;
+                }
                 DataRow[] dr_syoku = dt_syoku.Select("ID = " + dr["SyokuID"].ToString());
                 if (dr_syoku is null || dr_syoku.Length == 0)
                 {

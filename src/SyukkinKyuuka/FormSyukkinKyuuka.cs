@@ -181,7 +181,7 @@ namespace PrjStaff2.SyukkinKyuuka
 
         private void dataGridViewEx1_KeyDown(object sender, KeyEventArgs e)
         {
-            if ((e.KeyData & Keys.Return) == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 // Moves to the next tab-stop control after the grid, wrapping at the end.
                 SelectNextControl(dataGridViewEx1, true, true, true, true);

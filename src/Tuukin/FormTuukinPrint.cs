@@ -678,14 +678,14 @@ namespace PrjStaff2.Tuukin
                 {
                     // Each ID becomes a quoted literal with single quotes doubled, so it can sit
                     // inside the In (...) list. A DBNull cell turns into '' and is dropped by the
-                    // RemoveAll below.
+                    // RemoveAll below. With no ID left the list is (NULL), which matches no row.
                     list.Add("'"+dgvR.Cells["SyokuinID"].Value.ToString().Replace("'","''")+"'");
                 }
                 //空白は消す
                 list.RemoveAll(s=>s=="''"||s=="");
 
                 filterStr+=(filterStr==null ? null : " And ")
-                    +"SyokuinID In ("+string.Join(",",list)+")";
+                    +"SyokuinID In ("+string.Join(",",list.DefaultIfEmpty("NULL"))+")";
 
             }
             // The filter is applied to a fresh table from ClsTuukinDB.SelectDB, not to the grid's
@@ -1049,7 +1049,7 @@ namespace PrjStaff2.Tuukin
         //Enterで押すと次へ進む
         private void dataGridViewEx1_KeyDown(object sender,KeyEventArgs e)
         {
-            if((e.KeyData & Keys.Enter) == Keys.Enter)
+            if(e.KeyCode == Keys.Enter)
             {
                 // Moves focus out of the grid instead of moving to the next row.
                 this.SelectNextControl(dataGridViewEx1,true,true,true,true);

@@ -106,8 +106,16 @@ namespace PrjStaff2.Tests
                 var grid = (DataGridView)list.Controls[0];
                 Assert.Equal(new[] { "0012", "1001", "1002", "2000" }, grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray());
                 Assert.Equal("職員番号", grid.Columns[0].HeaderText);
-                Ui.Get<TextBoxEx>(form, "textBoxEx1").Text = "5";
-                Assert.Equal(grid.ColumnHeadersHeight + 5 * grid.RowTemplate.Height + 2, list.Height);
+                int height = list.Height;
+                var search = Ui.Get<TextBoxEx>(form, "textBoxEx1");
+                Func<string[]> shown = () => grid.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToArray();
+                search.Text = "100";
+                Assert.Equal(new[] { "1001", "1002" }, shown());
+                search.Text = "佐藤";
+                Assert.Equal(new[] { "1001" }, shown());
+                search.Text = "";
+                Assert.Equal(4, shown().Length);
+                Assert.Equal(height, list.Height);
             });
         }
 

@@ -52,6 +52,14 @@ namespace PrjStaff2.Tests
                 Assert.Equal(new[] { "山田　太郎", "鈴木　一郎" }, Column(byAge, "SyokuinName"));
                 Assert.Equal(new[] { "60", "31" }, Column(byAge, "Nenrei"));
                 Assert.EndsWith("年齢順", Ui.Get<string>(byAge.Document, "heading"));
+
+                // Management order puts 校長 and 事務長 first whatever their subject; a staff
+                // without a job still prints.
+                Ui.Get<ComboBox>(form, "Cmb_Katei").SelectedValue = -1;
+                Ui.Get<CheckBox>(form, "Chk_Kanri").Checked = true;
+                Ui.Sql("UPDATE 職員台帳 SET KyoukaID = 2 WHERE SyokuinID = '2000'; INSERT INTO 職員台帳 (SyokuinID, SyokuinName) VALUES ('3000', '高橋　三郎')");
+                var handbook = Print(form, "button4");
+                Assert.Equal(new[] { "高橋　三郎", "山田　太郎", "田中　次郎", "佐藤　花子", "鈴木　一郎" }, Column(handbook, "SyokuinName"));
                 Assert.All(Ui.Previews, p => Assert.Equal(1, p.Pages));
             });
         }
@@ -117,12 +125,15 @@ namespace PrjStaff2.Tests
                     Ui.Get<ComboBox>(form, "cmbSchoolTypeID").SelectedValue = -1;
                     Ui.Get<TextBoxEx>(form, "tbSYokuinSerch").Text = "佐藤";
                     Assert.Equal(new[] { "1001" }, Column(Print(form, "Cmd_Print_Kakunin_Kojin"), "SyokuinNo"));
+                    Ui.Get<RadioButton>(form, "rb_Select").Checked = true;
+                    Ui.Get<TextBoxEx>(form, "tbSYokuinSerch").Text = "該当なし";
+                    Ui.Click(form, "Cmd_Print_List");
                     form.Close();
                 });
                 Ui.Click(Ui.Show(new FormMain()), "Cmd_Tuukin");
             });
             Assert.Equal(7, Ui.Previews.Count);
-            Assert.Empty(Ui.Messages);
+            Assert.Equal(new[] { "印刷データが選ありません。" }, Ui.Messages);
         }
 
         [Fact]

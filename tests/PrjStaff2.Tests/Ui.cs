@@ -265,8 +265,13 @@ namespace PrjStaff2.Tests
                 }
                 else if (OnOpen.TryGetValue(form.GetType(), out Action<Form> action))
                 {
-                    // Posted, so that dialogs the action opens are answered by the next ticks.
-                    form.BeginInvoke(action, form);
+                    // Posted, so that dialogs the action opens are answered by the next ticks. A
+                    // failing action closes its form, so that the test ends instead of hanging.
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { action(form); }
+                        catch (Exception ex) { error = error ?? ex; form.Close(); }
+                    }));
                 }
                 else
                 {
