@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Data;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using PrjStaff2.Ctl;
 using PrjStaff2.DB;
@@ -54,8 +53,7 @@ namespace PrjStaff2.Jidouteate
         /// </summary>
         public void 検索(string text)
         {
-            // [, ], * and % are wrapped in brackets and ' is doubled, so LIKE reads them literally.
-            string value = Regex.Replace(text.Trim(), @"[\[\]*%]", "[$0]").Replace("'", "''");
+            string value = SyukkinKyuuka.FormSyukkinKyuuka.EscapeFilterValue(text.Trim());
             ((DataTable)grid.DataSource).DefaultView.RowFilter = "SyokuinID Like '" + value + "%' Or SyokuinName Like '%" + value + "%'";
         }
 

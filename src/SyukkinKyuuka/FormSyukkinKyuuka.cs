@@ -192,7 +192,7 @@ namespace PrjStaff2.SyukkinKyuuka
         /// Wraps [, ], * and % in brackets so LIKE reads them literally, and doubles single quotes
         /// to keep the literal closed, e.g. "50%" becomes "50[%]" and "O'Neil" becomes "O''Neil".
         /// </summary>
-        private static string EscapeFilterValue(string value)
+        internal static string EscapeFilterValue(string value)
         {
             var sb = new StringBuilder();
             foreach (char c in value)
