@@ -91,7 +91,7 @@ namespace PrjStaff2.Print
             this.button2.TabIndex = 6;
             this.button2.Text = "職員名票（教科順）";
             this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button5_Click);
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // button3
             // 
@@ -102,7 +102,7 @@ namespace PrjStaff2.Print
             this.button3.TabIndex = 5;
             this.button3.Text = "クラス担任票";
             this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button6_Click);
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // button4
             // 
@@ -136,7 +136,7 @@ namespace PrjStaff2.Print
             this.button5.TabIndex = 8;
             this.button5.Text = "職員住所録";
             this.button5.UseVisualStyleBackColor = true;
-            this.button5.Click += new System.EventHandler(this.button5_Click_1);
+            this.button5.Click += new System.EventHandler(this.button5_Click);
             // 
             // button6
             // 
@@ -147,7 +147,7 @@ namespace PrjStaff2.Print
             this.button6.TabIndex = 9;
             this.button6.Text = "職員録";
             this.button6.UseVisualStyleBackColor = true;
-            this.button6.Click += new System.EventHandler(this.button6_Click_1);
+            this.button6.Click += new System.EventHandler(this.button6_Click);
             // 
             // groupBox1
             // 

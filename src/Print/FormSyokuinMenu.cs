@@ -314,7 +314,7 @@ namespace PrjStaff2.Print
         /// <summary>
         /// 職員名票（教科順）出力クリックイベント
         /// </summary>
-        private async void button5_Click(
+        private async void button2_Click(
             object sender,
             EventArgs e)
         {
@@ -409,7 +409,7 @@ namespace PrjStaff2.Print
         /// <summary>
         /// クラス担任票(button3)出力クリックイベント
         /// </summary>
-        private async void button6_Click(
+        private async void button3_Click(
             object sender,
             EventArgs e)
         {
@@ -824,7 +824,7 @@ namespace PrjStaff2.Print
         /// <summary>
         /// 職員住所録(button5)ボタンクリック
         /// </summary>
-        private async void button5_Click_1(
+        private async void button5_Click(
             object sender,
             EventArgs e)
         {
@@ -908,7 +908,7 @@ namespace PrjStaff2.Print
         /// <summary>
         /// 職員録(button6)ボタンクリック
         /// </summary>
-        private async void button6_Click_1(
+        private async void button6_Click(
             object sender,
             EventArgs e)
         {

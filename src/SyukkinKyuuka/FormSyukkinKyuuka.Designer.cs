@@ -617,7 +617,7 @@ namespace PrjStaff2.SyukkinKyuuka
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "出勤簿・休暇処理簿印刷";
             this.Load += new System.EventHandler(this.FormSyukkinKyuuka_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormSyokuinDaityou_KeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormSyukkinKyuuka_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewEx1)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);

@@ -23,7 +23,7 @@ namespace PrjStaff2.SyukkinKyuuka
             InitializeComponent();
             dataGridViewEx1.DataSource = bindingSource;
         }
-        private void FormSyokuinDaityou_KeyDown(object sender, KeyEventArgs e)
+        private void FormSyukkinKyuuka_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
