@@ -423,16 +423,14 @@ namespace PrjStaff2.Holiday
 
         private void csv_read()
         {
-            DateTime result;
-            DataTable csvTable = new DataTable();
-            csvTable = TextFieldParser_ver();
+            DataTable csvTable = TextFieldParser_ver();
             if (csvTable == null)
             {
                 return;
             }
             foreach (DataRow dataRow in csvTable.Rows)
             {
-                if (DateTime.TryParse(dataRow["Date"].ToString(), out result))
+                if (DateTime.TryParse(dataRow["Date"].ToString(), out DateTime result))
                 {
                     if (!string.IsNullOrWhiteSpace(dataRow["Name"].ToString()) && dataTable.Select("Year = " + result.Year).Length > 0)
                     {
@@ -479,17 +477,13 @@ namespace PrjStaff2.Holiday
                 return null;
             }
             string fileName = openFileDialog.FileName;
-            DataTable out_table = new DataTable();
             // The result has the holiday schema's columns. csv_read treats column 0 as the date
             // and casts it to DateTime, and treats column 1 as the name.
-            out_table = ClsDB.SelectDB_Schema(DBName.祝日, false);
+            DataTable out_table = ClsDB.SelectDB_Schema(DBName.祝日, false);
             using (Microsoft.VisualBasic.FileIO.TextFieldParser textFieldParser = new Microsoft.VisualBasic.FileIO.TextFieldParser(fileName, System.Text.Encoding.GetEncoding("Shift_JIS")))
             {
                 textFieldParser.TextFieldType = Microsoft.VisualBasic.FileIO.FieldType.Delimited;
-                textFieldParser.SetDelimiters(new string[]
-                {
-                    ","
-                });
+                textFieldParser.SetDelimiters(",");
                 textFieldParser.HasFieldsEnclosedInQuotes = true;
                 textFieldParser.TrimWhiteSpace = false;
                 try
@@ -547,30 +541,18 @@ namespace PrjStaff2.Holiday
             {
                 DataGridView dataGridView = (DataGridView)sender;
                 TextBox textBox = (TextBox)e.Control;
-                string name = dataGridView.CurrentCell.OwningColumn.Name;
                 // Month and Day are numeric, so IME is off for them; Name takes Japanese text, so
                 // IME is on.
-                if (!(name == "Month"))
+                switch (dataGridView.CurrentCell.OwningColumn.Name)
                 {
-                    if (!(name == "Day"))
-                    {
-                        if (!(name == "Name"))
-                        {
-                            return;
-                        }
-                    }
-                    else
-                    {
+                    case "Month":
+                    case "Day":
                         textBox.ImeMode = ImeMode.Disable;
-                        return;
-                    }
+                        break;
+                    case "Name":
+                        textBox.ImeMode = ImeMode.On;
+                        break;
                 }
-                else
-                {
-                    textBox.ImeMode = ImeMode.Disable;
-                    return;
-                }
-                textBox.ImeMode = ImeMode.On;
             }
         }
 
@@ -701,9 +683,8 @@ namespace PrjStaff2.Holiday
             {
                 dataTable_Holidays.RejectChanges();
                 // Row errors are cleared explicitly so the restored rows show no stale marks.
-                foreach (object obj in dataTable_Holidays.Rows)
+                foreach (DataRow dataRow in dataTable_Holidays.Rows)
                 {
-                    DataRow dataRow = (DataRow)obj;
                     dataRow.ClearErrors();
                 }
             }
