@@ -130,10 +130,10 @@ namespace PrjStaff2.SyukkinKyuuka
                         break;
                 }
             }
-            // Puts columns 0, 2 and 3 at the front, in that order.
-            dataGridViewEx1.Columns[0].DisplayIndex = 0;
-            dataGridViewEx1.Columns[2].DisplayIndex = 1;
-            dataGridViewEx1.Columns[3].DisplayIndex = 2;
+            // Puts 職員番号, 職名 and 職員名 at the front, in that order.
+            dataGridViewEx1.Columns[(int)FieldName.職員番号].DisplayIndex = 0;
+            dataGridViewEx1.Columns[(int)FieldName.職名].DisplayIndex = 1;
+            dataGridViewEx1.Columns[(int)FieldName.職員名].DisplayIndex = 2;
         }
         private void Cmb_Ini()
         {
@@ -146,7 +146,7 @@ namespace PrjStaff2.SyukkinKyuuka
             {
                 // The label is built from 31 December of each year, followed by the western year
                 // in parentheses.
-                Cmb_tbl.Rows.Add(new object[] { cnt, (new DateTime(cnt, 12, 31)).ToWarekinenString(false) + " ( " + cnt + " )" });
+                Cmb_tbl.Rows.Add(cnt, new DateTime(cnt, 12, 31).ToWarekinenString(false) + " ( " + cnt + " )");
             }
             var dv = new DataView(Cmb_tbl);
             dv.Sort = "Year DESC";
@@ -212,13 +212,13 @@ namespace PrjStaff2.SyukkinKyuuka
             int n;
             // Numeric input matches IDs by prefix, e.g. "12" finds "120". Any other input matches
             // names by substring.
-            if (int.TryParse(tbSYokuinSerch.Text.TrimStart(Array.Empty<char>()).ToString(), out n))
+            if (int.TryParse(tbSYokuinSerch.Text.TrimStart(), out n))
             {
-                bindingSource.Filter = "SyokuinID Like '" + EscapeFilterValue(tbSYokuinSerch.Text.TrimStart(Array.Empty<char>())) + "%'";
+                bindingSource.Filter = "SyokuinID Like '" + EscapeFilterValue(tbSYokuinSerch.Text.TrimStart()) + "%'";
             }
             else
             {
-                bindingSource.Filter = "SyokuinName Like '%" + EscapeFilterValue(tbSYokuinSerch.Text.TrimStart(Array.Empty<char>())) + "%'";
+                bindingSource.Filter = "SyokuinName Like '%" + EscapeFilterValue(tbSYokuinSerch.Text.TrimStart()) + "%'";
             }
             // Checked last so blank or whitespace-only input always clears the filter.
             if (string.IsNullOrWhiteSpace(tbSYokuinSerch.Text))
@@ -389,7 +389,7 @@ namespace PrjStaff2.SyukkinKyuuka
                 default:
                     cb = cb_SyokuinNo1;
                     break;
-            };
+            }
 
             try
             {

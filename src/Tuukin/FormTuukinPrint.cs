@@ -569,11 +569,10 @@ namespace PrjStaff2.Tuukin
 
                 }
             }
-            // Display order is set by position. These indexes must move with FieldName if the
-            // table's columns change.
-            dataGridViewEx1.Columns[0].DisplayIndex=0;
-            dataGridViewEx1.Columns[3].DisplayIndex=1;
-            dataGridViewEx1.Columns[2].DisplayIndex=2;
+            // Display order is set through the FieldName positions.
+            dataGridViewEx1.Columns[(int)FieldName.職員番号].DisplayIndex=0;
+            dataGridViewEx1.Columns[(int)FieldName.職員名].DisplayIndex=1;
+            dataGridViewEx1.Columns[(int)FieldName.職名].DisplayIndex=2;
 
         }
 
@@ -940,7 +939,7 @@ namespace PrjStaff2.Tuukin
                 // Numeric input is a prefix match on the staff number, so "12" matches 123 and
                 // 1200 but not 312. Any other input is a substring match on the name. Only leading
                 // spaces are trimmed.
-                if(int.TryParse(tbSYokuinSerch.Text.TrimStart().ToString(),out tmp))
+                if(int.TryParse(tbSYokuinSerch.Text.TrimStart(),out tmp))
                 {
                     filterStr+=(filterStr==null ? null : " And ")
                         +"SyokuinID Like '"+EscapeLikeValue(tbSYokuinSerch.Text.TrimStart())+"%'";
