@@ -303,7 +303,6 @@ namespace PrjStaff2.Ctr
             // a TextBox does not raise Paint by default. The text sits 1 pixel inside the client
             // area.
             using (var graphics = Graphics.FromHwnd(Handle))
-            using (var brush = new SolidBrush(WaterMarkForeColor))
             {
                 TextRenderer.DrawText(graphics, WaterMarkText, Font, Rectangle.Inflate(ClientRectangle, -1, -1), WaterMarkForeColor, TextFormatFlags.Default);
             }
